@@ -121,7 +121,9 @@ namespace UnityEngine {
 			return Button(position, content.text);
 		}
 		public static bool Toggle(Rect position, bool value, string text, GUIStyle style){
-			return Draw((value ? "[x] " : "[ ] ") + text) ? !value : value;
+			bool on = (Drawn.Count + 1 == Click) != value;
+			Draw((on ? "[x] " : "[ ] ") + text);
+			return on;
 		}
 		public static Rect Window(int id, Rect clientRect, WindowFunction func, string text){
 			func(id);
