@@ -286,7 +286,7 @@ public partial class pubvar : MonoBehaviour {
             j=UnityEngine.Random.Range(1,myint-1);
             if(pk){ // 若是pk，要註銷被題目單字避開的單字
               if(mydic.avoiditems[j]!=""){ // 被pk的主題字所避開的單字
-                mydic.xused[j]=true;
+                mydic.xtxused[j]=testnum;
               }
             }
             if(mydic.engword[j].Length < 6 || mydic.engword[j].Equals(mydic.engword[j].ToUpper()) ){ // 若是單字長度小於6或是全部大寫( 沒有小寫字母時發生)
