@@ -494,8 +494,8 @@ public static string myNmFmt ="";
     public static float baseW =  1024.0F;
     public static float baseH =  768.0F;
     // ------------URL Server-------------------------------------------------------
-    public static string serverBaseAddr = "http://www.examplecorp-tw.example";
-    public static string serverBaseAddrSC = "http://www.examplecorp-cn.example/app2";
+    public static string serverBaseAddr = "https://www.examplecorp-tw.example";
+    public static string serverBaseAddrSC = "https://www.examplecorp-cn.example/app2";
     public static string HelpBaseAddr = "http://www2.examplecorp-world.example/directions/directions2-cht.php";
     public static string HelpBaseAddrSC = "http://www2.examplecorp-world.example/directions/directions2-chs.php";
     public static string serverAddr= serverBaseAddr + "/VQScore010";
@@ -546,6 +546,7 @@ public static string myNmFmt ="";
        WantToLogut=false;
        myMsg=StrTable[88];
       }
+     www3.Dispose();
      if(yusedQtyFlag==0){ // 回到GUI畫面,yusedQtyFlag恢復成0
        WWWForm form4 = new WWWForm();
        form4.AddField("xid", atxt1);
@@ -553,6 +554,7 @@ public static string myNmFmt ="";
        WWW www4 = new WWW(saveCertURL, form4);
        yield return www4; // Wait until done connecting
        if(www4.error != null) { myMsg=StrTable[88]; }
+       www4.Dispose();
        yusedQtyFlag=1; 
      }
    }

@@ -178,7 +178,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public class WWW {
+	public class WWW : System.IDisposable {
 		private static readonly HttpClient client = new HttpClient();
 		public string error;
 		public WWW(string url, WWWForm form){
@@ -190,6 +190,8 @@ namespace UnityEngine {
 			} catch(System.Exception e){
 				error = e.Message;
 			}
+		}
+		public void Dispose(){
 		}
 	}
 }
