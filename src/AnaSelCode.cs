@@ -13,7 +13,7 @@ public class AnaSelCode : MonoBehaviour
 	public Texture2D t3Icon;
 	public GUISkin testGUIskin;	
 
-	private pubvar xxx = new pubvar();
+	private pubvar myPubvar = new pubvar();
 	/// <summary>
 	/// Slot 0 is never filled; slots 1 to 6 line up with toggleTxt and testTitles.
 	/// </summary>
@@ -25,7 +25,7 @@ public class AnaSelCode : MonoBehaviour
 	void Start () 
 	{
 		pubvar.myScreenW = Screen.width;
-		xxx.AdjScale();
+		myPubvar.AdjScale();
 		pubvar.anaSelectItem = 0;
 		pubvar.MyYNdiag = false;
 		// Unselected sub-tests show the StrTable[169] text instead of their title.
@@ -162,7 +162,7 @@ public class AnaSelCode : MonoBehaviour
 		if(pubvar.MyYNdiag)
 		{
 			pubvar.myMsg = pubvar.StrTable[168];
-			xxx.myDrawYNWin();	
+			myPubvar.myDrawYNWin();	
 		}
 		if(pubvar.MyYesBtn)
 		{

@@ -10,7 +10,7 @@ public class Confirm : MonoBehaviour
 	public Texture2D specIcon;
 	public Texture2D p2Texture;
 	private bool mychkbox;
-	private pubvar xxx = new pubvar();
+	private pubvar myPubvar = new pubvar();
 	private GUIStyle guiStyle = new GUIStyle(); //create a new variable
 	private GUIStyle guiSty2 = new GUIStyle(); //create a new variable
 	private GUIStyle guiSty3 = new GUIStyle(); //create a new variable
@@ -18,7 +18,7 @@ public class Confirm : MonoBehaviour
 	void Start () 
 	{
 		pubvar.myScreenW = Screen.width;
-		xxx.AdjScale();
+		myPubvar.AdjScale();
 		// The checkbox starts unticked each time this scene loads.
 		mychkbox = false;
 	}

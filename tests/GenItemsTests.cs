@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Xunit;
 
 public class GenItemsTests {
-	private pubvar xxx = new pubvar();
+	private pubvar myPubvar = new pubvar();
 
 	// Made-up words: ranks 0 to 21 in turn; every 5th word is short, every 7th in capitals only,
 	// and every 3rd avoids the word after it.
@@ -15,7 +15,7 @@ public class GenItemsTests {
 			pubvar.mydic.avoiditems[j] = j % 3 == 0 ? "(" + pubvar.mydic.engword[(j + 1) % pubvar.myint] + ")" : "";
 		}
 		pubvar.xitem = 0;
-		xxx.InitMyPick();
+		myPubvar.InitMyPick();
 	}
 
 	private static int Band(int rank){
@@ -27,7 +27,7 @@ public class GenItemsTests {
 		HashSet<int> targets = new HashSet<int>();
 		int[] perBand = new int[14];
 		for(int item = 0; item < 100; item++){
-			Assert.True(xxx.GenItems(false, 2));
+			Assert.True(myPubvar.GenItems(false, 2));
 			int target = pubvar.myoptions[0];
 			string word = pubvar.mydic.engword[target];
 			Assert.True(targets.Add(target));
@@ -41,14 +41,14 @@ public class GenItemsTests {
 			}
 			Assert.Equal(4, options.Count);
 		}
-		Assert.False(xxx.GenItems(false, 2));
+		Assert.False(myPubvar.GenItems(false, 2));
 		Assert.Equal(new[] { 10, 30, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5, 5 }, perBand);
 	}
 
 	[Fact]
 	public void PkDrawNeverPicksWordWithAvoidItems(){
 		for(int item = 0; item < 100; item++){
-			Assert.True(xxx.GenItems(true, 1));
+			Assert.True(myPubvar.GenItems(true, 1));
 			Assert.Equal("", pubvar.mydic.avoiditems[pubvar.myoptions[0]]);
 		}
 	}

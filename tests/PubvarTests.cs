@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 public class PubvarTests {
-	private pubvar xxx = new pubvar();
+	private pubvar myPubvar = new pubvar();
 
 	public PubvarTests(){
 		GUI.Drawn.Clear();
@@ -24,14 +24,14 @@ public class PubvarTests {
 		pubvar.oxs[1, 3] = 10;
 		pubvar.timeRemaining = 100f;
 		pubvar.xEnd = false;
-		xxx.EndofTestX(3);
+		myPubvar.EndofTestX(3);
 		Assert.Equal(10, pubvar.oxs[1, 3]);
 		pubvar.xEnd = true;
-		xxx.EndofTestX(3);
+		myPubvar.EndofTestX(3);
 		Assert.Equal(500, pubvar.oxs[2, 3]);
 		Assert.Equal(40, pubvar.oxs[1, 3]);
 		pubvar.xitem = 70;
-		xxx.showRightWrong(0, 0, 3, new GUIStyle());
+		myPubvar.showRightWrong(0, 0, 3, new GUIStyle());
 		pubvar.TheXitem(0, 0, new GUIStyle());
 		Assert.Equal(new[] {
 			"對:<color=blue>60</color>題  錯:<color=red>40</color>題  第<color=blue>70</color>題",
@@ -77,15 +77,15 @@ public class PubvarTests {
 	public void CngBtnTxtLabelsAndEndMessage(){
 		pubvar.MyMsgBox = false;
 		pubvar.xEnd = false;
-		Assert.Equal(pubvar.StrTable[41], xxx.CngBtnTxt(2));
+		Assert.Equal(pubvar.StrTable[41], myPubvar.CngBtnTxt(2));
 		pubvar.xEnd = true;
-		Assert.Equal(pubvar.StrTable[43], xxx.CngBtnTxt(6));
+		Assert.Equal(pubvar.StrTable[43], myPubvar.CngBtnTxt(6));
 		pubvar.toggleTxt = new bool[] { true, true, true, false, false, true, false };
-		Assert.Equal(pubvar.StrTable[42], xxx.CngBtnTxt(2));
-		Assert.Equal(pubvar.StrTable[43], xxx.CngBtnTxt(5));
+		Assert.Equal(pubvar.StrTable[42], myPubvar.CngBtnTxt(2));
+		Assert.Equal(pubvar.StrTable[43], myPubvar.CngBtnTxt(5));
 		Assert.Empty(GUI.Drawn);
 		pubvar.MyMsgBox = true;
-		xxx.CngBtnTxt(5);
+		myPubvar.CngBtnTxt(5);
 		Assert.Equal(new[] { "[返回]", pubvar.StrTable[143] }, GUI.Drawn);
 	}
 
@@ -94,17 +94,17 @@ public class PubvarTests {
 		pubvar.toggleTxt = new bool[] { true, true, true, false, true, true, false };
 		pubvar.MyYesBtn = false;
 		pubvar.xEnd = false;
-		xxx.JmpNxtTstScn(2, new GUIStyle());
+		myPubvar.JmpNxtTstScn(2, new GUIStyle());
 		Assert.Null(Application.loadedLevelName);
 		pubvar.MyYesBtn = true;
-		xxx.JmpNxtTstScn(2, new GUIStyle());
+		myPubvar.JmpNxtTstScn(2, new GUIStyle());
 		Assert.Equal("t4Scene", Application.loadedLevelName);
 		Assert.False(pubvar.MyYesBtn);
 		pubvar.xEnd = true;
-		xxx.JmpNxtTstScn(5, new GUIStyle());
+		myPubvar.JmpNxtTstScn(5, new GUIStyle());
 		Assert.Equal("FinalScoreScene", Application.loadedLevelName);
 		pubvar.toggleTxt[6] = true;
-		xxx.JmpNxtTstScn(6, new GUIStyle());
+		myPubvar.JmpNxtTstScn(6, new GUIStyle());
 		Assert.Equal("FinalScoreScene", Application.loadedLevelName);
 	}
 
@@ -115,43 +115,43 @@ public class PubvarTests {
 			pubvar.mypick.rightwrong[j + xitembase] = j != 3 && j != 8;
 		}
 		pubvar.xitem = 5;
-		xxx.moveNxtPre(-1, true, xitembase);
+		myPubvar.moveNxtPre(-1, true, xitembase);
 		Assert.Equal(3, pubvar.xitem - 1);
 		pubvar.xitem = 5;
-		xxx.moveNxtPre(1, true, xitembase);
+		myPubvar.moveNxtPre(1, true, xitembase);
 		Assert.Equal(8, pubvar.xitem + 1);
 		pubvar.xitem = 3;
-		xxx.moveNxtPre(-1, true, xitembase);
+		myPubvar.moveNxtPre(-1, true, xitembase);
 		Assert.Equal(3, pubvar.xitem - 1);
 		pubvar.xitem = 8;
-		xxx.moveNxtPre(1, true, xitembase);
+		myPubvar.moveNxtPre(1, true, xitembase);
 		Assert.Equal(8, pubvar.xitem + 1);
-		xxx.moveNxtPre(1, false, xitembase);
+		myPubvar.moveNxtPre(1, false, xitembase);
 		Assert.Equal(7, pubvar.xitem);
 	}
 
 	[Fact]
 	public void PopUpWindowsShowHideAndAnswer(){
 		pubvar.xoopt2 = "option two";
-		xxx.ResetAllmyWin(2);
-		xxx.myDrawWin();
+		myPubvar.ResetAllmyWin(2);
+		myPubvar.myDrawWin();
 		Assert.Equal(new[] { "option two" }, GUI.Drawn);
-		Frame(0, () => { xxx.ResetAllmyWin(2); xxx.myDrawWin(); });
+		Frame(0, () => { myPubvar.ResetAllmyWin(2); myPubvar.myDrawWin(); });
 		Assert.Empty(GUI.Drawn);
-		xxx.ResetAllmyWin(1);
-		xxx.myCloseWin();
+		myPubvar.ResetAllmyWin(1);
+		myPubvar.myCloseWin();
 		Assert.All(pubvar.MydoWindow, Assert.False);
 
 		pubvar.MyMsgBox = true;
-		Frame(1, xxx.myDrawWinMsg);
+		Frame(1, myPubvar.myDrawWinMsg);
 		Assert.False(pubvar.MyMsgBox);
 
 		pubvar.MyYNdiag = true;
-		Frame(1, xxx.myDrawYNWin);
+		Frame(1, myPubvar.myDrawYNWin);
 		Assert.True(pubvar.MyYesBtn);
 		Assert.False(pubvar.MyYNdiag);
 		pubvar.MyYNdiag = true;
-		Frame(2, xxx.myDrawYNWin);
+		Frame(2, myPubvar.myDrawYNWin);
 		Assert.Equal(new[] { "[是]", "[否]", pubvar.myMsg }, GUI.Drawn);
 		Assert.False(pubvar.MyYesBtn);
 		Assert.False(pubvar.MyYNdiag);
@@ -159,11 +159,11 @@ public class PubvarTests {
 
 	[Fact]
 	public void ChkEmailAcceptsGoodAddressAndRejectsFaults(){
-		Assert.False(xxx.chkEmail("ann.lee@mail.example.com"));
+		Assert.False(myPubvar.chkEmail("ann.lee@mail.example.com"));
 		string[] faults = { "", "ann lee@mail.com", "ann@mailcom", "annmail.com", "@mail.com", ".ann@mail.com",
 			"ann.@mail.com", "ann@.mail.com", "ann@@mail.com", "ann..lee@mail.com", "ann@mail.com.", "ann@x@mail.com", "ann.lee@mailcom" };
 		foreach(string fault in faults){
-			Assert.True(xxx.chkEmail(fault), fault);
+			Assert.True(myPubvar.chkEmail(fault), fault);
 		}
 	}
 
@@ -195,32 +195,32 @@ public class PubvarTests {
 
 	[Fact]
 	public void ChangeDateFormatForms(){
-		Assert.Equal("2019-09-30", xxx.ChangeDateFormat("2019/09/30 10:00", "-"));
-		Assert.Equal("2019/09/30", xxx.ChangeDateFormat("2019-09-30", "/"));
-		Assert.Equal("20190930", xxx.ChangeDateFormat("2019-09-30", ""));
-		Assert.Equal("", xxx.ChangeDateFormat("2019-09-30", "."));
+		Assert.Equal("2019-09-30", myPubvar.ChangeDateFormat("2019/09/30 10:00", "-"));
+		Assert.Equal("2019/09/30", myPubvar.ChangeDateFormat("2019-09-30", "/"));
+		Assert.Equal("20190930", myPubvar.ChangeDateFormat("2019-09-30", ""));
+		Assert.Equal("", myPubvar.ChangeDateFormat("2019-09-30", "."));
 	}
 
 	[Fact]
 	public void PathForDocumentsFileOnThisMachine(){
-		Assert.Equal(System.IO.Path.Combine(AppContext.BaseDirectory.TrimEnd('/'), "score.txt"), xxx.pathForDocumentsFile("score.txt"));
+		Assert.Equal(System.IO.Path.Combine(AppContext.BaseDirectory.TrimEnd('/'), "score.txt"), myPubvar.pathForDocumentsFile("score.txt"));
 	}
 
 	[Fact]
 	public void MakeTexFillsEveryPixel(){
 		Color col = new Color32(7, 84, 112, 255);
-		Assert.Equal(new[] { col, col, col, col, col, col }, xxx.MakeTex(2, 3, col).GetPixels());
+		Assert.Equal(new[] { col, col, col, col, col, col }, myPubvar.MakeTex(2, 3, col).GetPixels());
 	}
 
 	[Fact]
 	public void AdjScaleShrinksButNeverEnlargesWidth(){
 		pubvar.myScreenW = 801;
 		Screen.height = 384;
-		xxx.AdjScale();
+		myPubvar.AdjScale();
 		Assert.Equal(new Vector2(0.5f, 0.5f), pubvar.scale);
 		Assert.Equal(new Vector2(400f, 0f), pubvar.pivotPoint);
 		Screen.height = 1536;
-		xxx.AdjScale();
+		myPubvar.AdjScale();
 		Assert.Equal(new Vector2(1f, 2f), pubvar.scale);
 		Screen.height = 768;
 	}

@@ -22,12 +22,12 @@ public class TimerTests {
 
 	[Fact]
 	public void CalTimeStrShowsTimeLeftThenTimeUsed(){
-		pubvar xxx = new pubvar();
+		pubvar myPubvar = new pubvar();
 		pubvar.xEnd = false;
 		pubvar.timeRemaining = 125.7f;
-		Assert.Equal(pubvar.StrTable[1] + "02:05", xxx.CalTimeStr(new HHFtimer(), 2));
+		Assert.Equal(pubvar.StrTable[1] + "02:05", myPubvar.CalTimeStr(new HHFtimer(), 2));
 		pubvar.xEnd = true;
 		pubvar.oxs[2, 2] = 61;
-		Assert.Equal(pubvar.StrTable[2] + "01:01", xxx.CalTimeStr(new HHFtimer(), 2));
+		Assert.Equal(pubvar.StrTable[2] + "01:01", myPubvar.CalTimeStr(new HHFtimer(), 2));
 	}
 }
