@@ -34,7 +34,6 @@ public class HHFtimer : MonoBehaviour
 	{
 		int minutes = (int) (timenum / 60f);
 		int seconds = (int) (timenum % 60f);
-		string tstr = minutes.ToString("00") + ":" + seconds.ToString("00");
-		return tstr;
+		return minutes.ToString("00") + ":" + seconds.ToString("00");
 	}
 }

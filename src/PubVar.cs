@@ -327,7 +327,6 @@ public partial class pubvar : MonoBehaviour {
     } // end of GenItems
 
     private bool chkNumRankX(int jj){
-      bool xflag=false;
       if((mydic.rankx[jj]>=1)&&(mydic.rankx[jj]<=3)){
         if(NumRankX[0]>0){
           return true;
@@ -341,7 +340,7 @@ public partial class pubvar : MonoBehaviour {
           return true;
         }
       }
-      return xflag;
+      return false;
     }
 
     private void DecNumRankX(int jj){
@@ -370,10 +369,9 @@ public partial class pubvar : MonoBehaviour {
       if(!(xEnd)){
         return StrTable[1] + xTimer.timeStr(timeRemaining); // 顯示餘時
       }else{ // 顯示耗時
-        int jr0=oxs[2,ttnum]/60; // 秒數 to 分鐘數
-        int jr1=oxs[2,ttnum]%60; // 扣掉分鐘數的秒數
-        string yr0=jr0.ToString("00") + ":" + jr1.ToString("00");
-        return StrTable[2] + yr0;
+        int minutes=oxs[2,ttnum]/60; // 秒數 to 分鐘數
+        int seconds=oxs[2,ttnum]%60; // 扣掉分鐘數的秒數
+        return StrTable[2] + minutes.ToString("00") + ":" + seconds.ToString("00");
       }
     }
 
