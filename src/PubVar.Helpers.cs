@@ -146,18 +146,18 @@ public partial class pubvar {
 	
 	
 	
-	public static void rightAndwrong (int x, int y, int testnum,int tmp , GUIStyle guiStyle){
+	public static void rightAndwrong (int x, int y, int testnum,int pickIndex , GUIStyle guiStyle){
 		string xtext;
-		string xs1,xs2;
-		int xorder=36;
-		if (mypick.youranswer[tmp]!=null){
-			guiStyle.fontSize=xorder;
+		string target,answer;
+		int baseFontSize=36;
+		if (mypick.youranswer[pickIndex]!=null){
+			guiStyle.fontSize=baseFontSize;
 			guiStyle.wordWrap=true;
 			guiStyle.alignment=TextAnchor.UpperLeft;
 			
 			guiStyle.richText = true;
 			xtext= StrTable[47]; //字義
-			if (mypick.rightwrong[tmp]){
+			if (mypick.rightwrong[pickIndex]){
 				xtext=xtext+"<color=blue>"+ StrTable[48];
 			}else{
 				xtext=xtext+"<color=red>"+ StrTable[49];
@@ -165,21 +165,21 @@ public partial class pubvar {
 			xtext=xtext+"</color>";
 			
 			if (testnum == 1){
-				GUI.Label ( new Rect (x,y,xorder*5,xorder  ), xtext , guiStyle); //字義
+				GUI.Label ( new Rect (x,y,baseFontSize*5,baseFontSize  ), xtext , guiStyle); //字義
 				
 				
 				xtext="";
 				guiStyle.normal.textColor = pubvar.mycolor6;
 				// Uses the smaller of the two sizes so both the target and the typed answer fit.
 				// For a 35-char target and a 75-char answer this gives min(30,20)=20.
-				guiStyle.fontSize=  (dynamicfontsize(mypick.youranswer[tmp])<dynamicfontsize(xoopt1) ?  dynamicfontsize(mypick.youranswer[tmp]) : dynamicfontsize(xoopt1) ) ;
+				guiStyle.fontSize=  (dynamicfontsize(mypick.youranswer[pickIndex])<dynamicfontsize(xoopt1) ?  dynamicfontsize(mypick.youranswer[pickIndex]) : dynamicfontsize(xoopt1) ) ;
 		
-				GUI.Label ( new Rect (x+guiStyle.fontSize*2,y+xorder+10, baseW-x-40,guiStyle.fontSize  ), StrTable[50]+"<color=blue>"+xoopt1+"</color>", guiStyle); //你的目標
+				GUI.Label ( new Rect (x+guiStyle.fontSize*2,y+baseFontSize+10, baseW-x-40,guiStyle.fontSize  ), StrTable[50]+"<color=blue>"+xoopt1+"</color>", guiStyle); //你的目標
 				
 				xtext= StrTable[51];
 
-				if (mypick.rightwrong[tmp]){
-					xtext=xtext+"<color=blue>"+mypick.youranswer[tmp]+"</color>";			
+				if (mypick.rightwrong[pickIndex]){
+					xtext=xtext+"<color=blue>"+mypick.youranswer[pickIndex]+"</color>";			
 				}else{ //non right
 					
 					int xindex=0;
@@ -189,22 +189,22 @@ public partial class pubvar {
 					guiStyle.richText=true;
 
 					//string compare
-					xs2=mypick.youranswer[tmp];
-					xs1=xoopt1;
-					tlength=xs1.Length;
-					alength=xs2.Length;
+					answer=mypick.youranswer[pickIndex];
+					target=xoopt1;
+					tlength=target.Length;
+					alength=answer.Length;
 					
 					// Walks both strings together up to the first differing character. That
 					// character opens a red span, and the rest of the typed answer follows inside
 					// it. Identical strings leave xindex at tlength, so no closing tag is added.
 					if (tlength == alength) { //*1. 長度相同 : abc - xab 
 						for (xindex =0;xindex < tlength; xindex++) {
-							if ( xs1[xindex] == xs2[xindex] ) {
+							if ( target[xindex] == answer[xindex] ) {
 								
-								xtext=xtext+xs2[xindex];
+								xtext=xtext+answer[xindex];
 							}
 							else{
-								xtext=xtext+"<color=red>"+xs2[xindex];
+								xtext=xtext+"<color=red>"+answer[xindex];
 								break ;		
 							}
 						}//--for
@@ -213,7 +213,7 @@ public partial class pubvar {
 							// Takes the tail after the first mismatch. For "abc" typed as "abx",
 							// xindex is 2, so the Substring is (3,0) and adds nothing before the
 							// closing tag.
-							xtext = xtext + xs2.Substring(xindex+1, tlength - xindex -1) + "</color>" ;
+							xtext = xtext + answer.Substring(xindex+1, tlength - xindex -1) + "</color>" ;
 						}
 						
 						
@@ -224,18 +224,18 @@ public partial class pubvar {
 					// every one of them matches, the missing letters of the target are not shown.
 					if (tlength > alength) { //*2 . 相反案例大小不同  : ABCD - XBC 
 						for (xindex =0;xindex < alength; xindex++) {
-							if ( xs1[xindex] == xs2[xindex] ) {
+							if ( target[xindex] == answer[xindex] ) {
 								
-								xtext=xtext+xs2[xindex];
+								xtext=xtext+answer[xindex];
 							}
 							else{
-								xtext=xtext+"<color=red>"+xs2[xindex];
+								xtext=xtext+"<color=red>"+answer[xindex];
 								break ;		
 							}
 						}//--for
 						
 						if (xindex < alength ) {
-							xtext = xtext + xs2.Substring(xindex+1, alength - xindex -1) + "</color>" ;
+							xtext = xtext + answer.Substring(xindex+1, alength - xindex -1) + "</color>" ;
 						}
 					}//--if
 					
@@ -245,12 +245,12 @@ public partial class pubvar {
 					// extra typed characters are marked red afterwards.
 					if (tlength < alength) { //*3 . 短字 :  WET - wander (IN THE END :  wet + er <- 0) 
 						for (xindex =0;xindex < tlength; xindex++) {
-							if ( xs1[xindex] == xs2[xindex] ) {
+							if ( target[xindex] == answer[xindex] ) {
 								
-								xtext=xtext+ xs2[xindex];
+								xtext=xtext+ answer[xindex];
 							}
 							else{
-								xtext=xtext+"<color=red>"+xs2[xindex];
+								xtext=xtext+"<color=red>"+answer[xindex];
 								break;
 							}
 						}//--for
@@ -260,12 +260,12 @@ public partial class pubvar {
 							// After a mismatch inside the target length, the rest of the longer
 							// typed answer goes inside the red span, measured by alength rather
 							// than tlength.
-							xtext = xtext + xs2.Substring(xindex+1, alength - xindex -1) + "</color>" ;
+							xtext = xtext + answer.Substring(xindex+1, alength - xindex -1) + "</color>" ;
 						}else
-							if(xs2.Substring(xindex,1)==" "){
-								xtext = xtext + "<color=red>@"+(xindex+1==alength ? "</color>" : xs2.Substring(xindex+1, alength - xindex -1)+ "</color>") ;
+							if(answer.Substring(xindex,1)==" "){
+								xtext = xtext + "<color=red>@"+(xindex+1==alength ? "</color>" : answer.Substring(xindex+1, alength - xindex -1)+ "</color>") ;
 							}else{
-								xtext = xtext + "<color=red>"+ xs2.Substring(xindex, alength - xindex )+ "</color>" ;
+								xtext = xtext + "<color=red>"+ answer.Substring(xindex, alength - xindex )+ "</color>" ;
 							}
 						
 						
@@ -274,23 +274,23 @@ public partial class pubvar {
 					
 				}//--else
 				
-				GUI.Label ( new Rect (x,y+xorder*2+20,baseW-x-40,guiStyle.fontSize    ) , xtext  ,guiStyle);
-				guiStyle.fontSize=xorder;
+				GUI.Label ( new Rect (x,y+baseFontSize*2+20,baseW-x-40,guiStyle.fontSize    ) , xtext  ,guiStyle);
+				guiStyle.fontSize=baseFontSize;
 				
 				
 			}else{ //---- testnum != 1
 				guiStyle.normal.textColor=mycolor6;
-				xtext += StrTable[50]+"<color=blue>"+mypick.tx[tmp]+"</color>";
+				xtext += StrTable[50]+"<color=blue>"+mypick.tx[pickIndex]+"</color>";
 				xtext = xtext+ ", "+  StrTable[51]; //你的答案
-				if (mypick.rightwrong[tmp])
+				if (mypick.rightwrong[pickIndex])
 					xtext=xtext+ "<color=blue>";
 				else
 					xtext=xtext+ "<color=red>";
 				
-				GUI.Label ( new Rect (x,y,baseW,xorder    ), xtext+mypick.youranswer[tmp]+"</color>",  guiStyle);
+				GUI.Label ( new Rect (x,y,baseW,baseFontSize    ), xtext+mypick.youranswer[pickIndex]+"</color>",  guiStyle);
 			}
 			
-		}//--if mypick.youranswer[tmp] 
+		}//--if mypick.youranswer[pickIndex] 
 
 	}
 	
