@@ -338,23 +338,23 @@ public partial class pubvar {
 	
 	
 	
-	public void JmpNxtTstScn(int x, GUIStyle guiStyle2 ){ //--看是否跳轉到下一個測驗
+	public void JmpNxtTstScn(int testnum, GUIStyle guiStyle2 ){ //--看是否跳轉到下一個測驗
 		int j;
 		
 		// The index matches the test number. Index 0 is the final score scene, and index 1 is
 		// empty because no later test can be number 1.
-		string[] wordLevelN = { "FinalScoreScene" , "","t2Scene" ,"t3Scene" ,  "t4Scene"    ,"t5Scene"   ,"t6Scene"        	};
-		string xLevelName = wordLevelN [0] ;
+		string[] levelNames = { "FinalScoreScene" , "","t2Scene" ,"t3Scene" ,  "t4Scene"    ,"t5Scene"   ,"t6Scene"        	};
+		string xLevelName = levelNames [0] ;
 		
 		// Runs only once the test has ended or the confirm button was pressed. MyYesBtn is cleared
 		// before loading so the jump happens once.
 		if ( (xEnd == true) || (MyYesBtn) ){
-			if (x >= 6 ){
-				xLevelName = wordLevelN [0] ;
+			if (testnum >= 6 ){
+				xLevelName = levelNames [0] ;
 			}else
-				for ( j = x + 1; j <=6 ;j++ ){
+				for ( j = testnum + 1; j <=6 ;j++ ){
 				if (toggleTxt[j] == true){
-					xLevelName = wordLevelN [j] ;
+					xLevelName = levelNames [j] ;
 					break;
 				}
 			}
