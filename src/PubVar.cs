@@ -376,22 +376,22 @@ public partial class pubvar : MonoBehaviour {
     }
 
     public string ChangeDateFormat(string inputDate,string xdef){
-      string yr="";
+      string outputDate="";
       switch(xdef) {
       case "-": // yyyy-mm-dd
-       yr=inputDate.Substring(0,4)+"-"+inputDate.Substring(5,2)+"-"+inputDate.Substring(8,2);
+       outputDate=inputDate.Substring(0,4)+"-"+inputDate.Substring(5,2)+"-"+inputDate.Substring(8,2);
        break;
       case "/": // yyyy/mm/dd
-       yr=inputDate.Substring(0,4)+"/"+inputDate.Substring(5,2)+"/"+inputDate.Substring(8,2);
+       outputDate=inputDate.Substring(0,4)+"/"+inputDate.Substring(5,2)+"/"+inputDate.Substring(8,2);
        break;
       case "": // yyyymmdd
-       yr=inputDate.Substring(0,4)+inputDate.Substring(5,2)+inputDate.Substring(8,2);
+       outputDate=inputDate.Substring(0,4)+inputDate.Substring(5,2)+inputDate.Substring(8,2);
        break;
       default:
-       yr="";
+       outputDate="";
        break;
       }
-      return yr;
+      return outputDate;
     }
 
     public void AdjScale(){
@@ -420,28 +420,28 @@ public partial class pubvar : MonoBehaviour {
    }
 
  public void DoWindow0(int windowID){
-    string tmpobj="";
+    string shownText="";
     GUIStyle mybluef = new GUIStyle();
     mybluef.normal.textColor = myBlue;
     mybluef.alignment = TextAnchor.UpperLeft;
     mybluef.fontSize = 48;
     mybluef.wordWrap = true;
     if(MydoWindow[0]){
-     tmpobj=xtarget; 
+     shownText=xtarget; 
     }
     if(MydoWindow[1]){
-     tmpobj=xoopt1;
+     shownText=xoopt1;
     }
     if(MydoWindow[2]){
-     tmpobj=xoopt2;
+     shownText=xoopt2;
     }
     if(MydoWindow[3]){
-     tmpobj=xoopt3;
+     shownText=xoopt3;
     }
     if(MydoWindow[4]){
-     tmpobj=xoopt4;
+     shownText=xoopt4;
     }
-    GUI.Label (new Rect (5, 10, 580, 700), tmpobj, mybluef);
+    GUI.Label (new Rect (5, 10, 580, 700), shownText, mybluef);
  }
 
  public void ResetAllmyWin(int x){ // ResetAllmyWin(5); // 全都不顯示
@@ -529,10 +529,10 @@ public static string myNmFmt ="";
     public static string atxt3="";
     public static int xmode=0;
 
-   public IEnumerator LoginOnline(string tmp){ // 通知Server已經Login or Logout
+   public IEnumerator LoginOnline(string online){ // 通知Server已經Login or Logout
      WWWForm form = new WWWForm();
      form.AddField("email",stringOfEmail );
-     form.AddField("online",tmp );
+     form.AddField("online",online );
      form.AddField("chknum", checksum.ToString());
      form.AddField("usedDate",myServerDate );
 
